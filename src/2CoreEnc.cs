@@ -30,7 +30,7 @@ internal static class Module1
         }
         else
         {
-            ExtLcase = ".m2v";
+            ExtLcase = Path.GetExtension(Ext);
         }
 
         for (i = 1; i <= 2; i++)
