@@ -14,7 +14,7 @@ internal static class Module1
         string Command = Interaction.Command().ToLower();
         Command = Command.Replace(" -mpeg2 ", " -mpeg2mux noaudio ");
         int I1;
-        string CommandL, Filename, Ext, ExtLcase, x;
+        string CommandL, Filename, Output, ExtLcase, x;
         object p;
         I1 = Command.IndexOf("-i \"");
         x = Command.Substring(I1 + 4);
@@ -23,14 +23,14 @@ internal static class Module1
         I1 = Command.IndexOf("-o \"");
         x = Command.Substring(I1 + 4);
         I1 = x.IndexOf("\"");
-        Ext = x.Remove(I1);
-        if (Ext.EndsWith(".mpv"))
+        Output = x.Remove(I1);
+        if (Output.EndsWith(".mpv"))
         {
             ExtLcase = ".mpv";
         }
         else
         {
-            ExtLcase = Path.GetExtension(Ext);
+            ExtLcase = Path.GetExtension(Output);
         }
 
         for (i = 1; i <= 2; i++)
@@ -53,9 +53,9 @@ internal static class Module1
         }
         string[] Args = new string[2];
         Args[0] = Command.Replace(Filename, Filename.Substring(0, Filename.IndexOf(".avs")) + "_" + 1 + ".avs");
-        Args[0] = Args[0].Replace(Ext, Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + 1 + ExtLcase);
+        Args[0] = Args[0].Replace(Output, Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + 1 + ExtLcase);
         Args[1] = Command.Replace(Filename, Filename.Substring(0, Filename.IndexOf(".avs")) + "_" + 2 + ".avs");
-        Args[1] = Args[1].Replace(Ext, Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + 2 + ExtLcase);
+        Args[1] = Args[1].Replace(Output, Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + 2 + ExtLcase);
         Process[] Prc = new Process[2];
         p = My.MyProject.Application.Info.DirectoryPath.ToString();
         for (i = 1; i <= 2; i++)
@@ -71,25 +71,25 @@ internal static class Module1
         {
             if (i == 1)
             {
-                CommandL = CommandL + "\"" + Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + 1 + ExtLcase + "\"" + "+";
+                CommandL = CommandL + "\"" + Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + 1 + ExtLcase + "\"" + "+";
             }
             else
             {
-                CommandL = CommandL + "\"" + Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + 2 + ExtLcase + "\"";
+                CommandL = CommandL + "\"" + Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + 2 + ExtLcase + "\"";
             }
         }
-        CommandL = CommandL + " \"" + Ext + "\"";
+        CommandL = CommandL + " \"" + Output + "\"";
         StreamWriter file2;
-        file2 = new StreamWriter(Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + "Merge.bat", false);
+        file2 = new StreamWriter(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + "Merge.bat", false);
         file2.WriteLine(CommandL.Replace("%", "%%"));
         file2.Close();
-        Interaction.Shell(Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + "Merge" + ".bat", AppWinStyle.MinimizedNoFocus, true);
+        Interaction.Shell(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + "Merge" + ".bat", AppWinStyle.MinimizedNoFocus, true);
         for (i = 1; i <= 2; i++)
         {
-            My.MyProject.Computer.FileSystem.DeleteFile(Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + i + ExtLcase);
+            My.MyProject.Computer.FileSystem.DeleteFile(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + i + ExtLcase);
             My.MyProject.Computer.FileSystem.DeleteFile(Filename.Substring(0, Filename.IndexOf(".avs")) + "_" + i + ".avs");
         }
-        My.MyProject.Computer.FileSystem.DeleteFile(Ext.Substring(0, Ext.IndexOf(ExtLcase)) + "_" + "Merge" + ".bat");
+        My.MyProject.Computer.FileSystem.DeleteFile(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + "Merge" + ".bat");
     }
 
 }
