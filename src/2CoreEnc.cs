@@ -57,7 +57,7 @@ internal static class Module1
         Args[1] = Command.Replace(Filename, Filename.Substring(0, Filename.IndexOf(".avs")) + "_" + 2 + ".avs");
         Args[1] = Args[1].Replace(Output, Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + 2 + ExtLcase);
         Process[] Prc = new Process[2];
-        p = My.MyProject.Application.Info.DirectoryPath.ToString();
+        p = My.MyProject.Application.Info.DirectoryPath;
         for (i = 1; i <= 2; i++)
         {
             Prc[i - 1] = Process.Start(p + "\\QuEnc_.exe", Args[i - 1]);
