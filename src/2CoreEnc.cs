@@ -80,16 +80,16 @@ internal static class Module1
         }
         CommandL = CommandL + " \"" + Output + "\"";
         StreamWriter file2;
-        file2 = new StreamWriter(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + "Merge.bat", false);
+        file2 = new StreamWriter(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_Merge.bat", false);
         file2.WriteLine(CommandL.Replace("%", "%%"));
         file2.Close();
-        Interaction.Shell(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + "Merge" + ".bat", AppWinStyle.MinimizedNoFocus, true);
+        Interaction.Shell(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_Merge.bat", AppWinStyle.MinimizedNoFocus, true);
         for (i = 1; i <= 2; i++)
         {
             My.MyProject.Computer.FileSystem.DeleteFile(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + i + ExtLcase);
             My.MyProject.Computer.FileSystem.DeleteFile(Filename.Substring(0, Filename.IndexOf(".avs")) + "_" + i + ".avs");
         }
-        My.MyProject.Computer.FileSystem.DeleteFile(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_" + "Merge" + ".bat");
+        My.MyProject.Computer.FileSystem.DeleteFile(Output.Substring(0, Output.IndexOf(ExtLcase)) + "_Merge.bat");
     }
 
 }
